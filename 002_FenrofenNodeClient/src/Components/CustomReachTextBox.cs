@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace Fenrofen.Node.Client.Components
+{
+    public class CustomReachTextBox : RichTextBox
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace Fenrofen.Windows.Component.Expando
+{
+    public class ExpandoEventArgs : EventArgs
+    {
+    }
+}
