@@ -11,7 +11,7 @@ namespace Fenrofen.Node.Client.Utility
         /// </summary>
         public static string GetTempDir(string path)
         {
-            string folder = Path.Combine(Path.Combine(Path.GetTempPath(), path ?? string.Empty), Guid.NewGuid().ToString("N"));
+            string folder = Path.Combine(Path.Combine(Path.GetTempPath(), path), Guid.NewGuid().ToString("N"));
             return Directory.CreateDirectory(folder).FullName;
         }
     }
