@@ -13,16 +13,18 @@ namespace Fenrofen.Node.Client.Controller
     public abstract class NodeController
     {
         private readonly INodeEndpointClient _nodeProxy;
-        private readonly DataService _dataService;
 
         public event NodeWorkerProgressChangedHandler OnNodeWorkerProgressChangedEvent;
         public event NodeWorkerEndDownloadHandler OnNodeWorkerEndDownloadEvent;
         public event NodeWorkerErrorHandler OnNodeWorkerErrorEvent;
 
+        /// <summary>
+        /// The local store is handed in for the controllers that write to it; downloading writes
+        /// nothing there, so it is not kept here.
+        /// </summary>
         protected NodeController(INodeEndpointClient nodeProxy, DataService dataService)
         {
             _nodeProxy = nodeProxy;
-            _dataService = dataService;
         }
 
         protected INodeEndpointClient NodeProxy
