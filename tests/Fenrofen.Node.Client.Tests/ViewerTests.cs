@@ -11,13 +11,17 @@ namespace Fenrofen.Node.Client.Tests
     public class ViewerTests
     {
         [Fact]
-        public void SupportedFlowGivesHtmlAndAnotherFlowFalse()
+        public void SupportedFlowGivesHtmlAndAnotherFlowOrAFileNotXmlFalse()
         {
             string file = Path.Combine(Helpers.NewFolder(), "facility.xml");
             File.WriteAllText(file, "<FacilitySite><FacilitySiteName>Riverside</FacilitySiteName></FacilitySite>");
+            string text = Path.Combine(Path.GetDirectoryName(file), "readme.txt");
+            File.WriteAllText(text, "Plain text.");
 
             Assert.False(new FileViewer().Load(file, "AQS"));
             Assert.False(File.Exists(file + ".html"));
+            Assert.False(new FileViewer().Load(text, "FRS"));
+            Assert.False(File.Exists(text + ".html"));
 
             Assert.True(new FileViewer().Load(file, "FRS"));
             string html = File.ReadAllText(file + ".html");
@@ -26,8 +30,15 @@ namespace Fenrofen.Node.Client.Tests
         }
 
         [Fact]
-        public void PickedIconIsWrittenBackIntoTheSavedKml()
+        public void PickedIconIsWrittenBackIntoTheSavedKmlAndAFileNotXmlListsNothing()
         {
+            string text = Path.Combine(Helpers.NewFolder(), "readme.txt");
+            File.WriteAllText(text, "Plain text.");
+            KMLParser textParser = new KMLParser();
+            textParser.Load(text);
+            Assert.Empty(((ListView)textParser.Controls["listPlacemarks"]).Items);
+            Assert.False(textParser.iconsButton.Enabled);
+
             string file = Path.Combine(Helpers.NewFolder(), "facilities.kml");
             File.WriteAllText(file,
                 "<kml xmlns=\"http://www.opengis.net/kml/2.2\"><Document>" +
@@ -37,6 +48,7 @@ namespace Fenrofen.Node.Client.Tests
                 "</Document></kml>");
             KMLParser parser = new KMLParser();
             parser.Load(file);
+            Assert.Single(((ListView)parser.Controls["listPlacemarks"]).Items);
             parser.Show();
 
             // Drives the chooser while it is shown: picks the fifth icon for the first style, then saves.

@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 
 namespace Fenrofen.Node.Client.Utility
@@ -5,11 +6,15 @@ namespace Fenrofen.Node.Client.Utility
     internal static class ViewerUtil
     {
         /// <summary>
-        /// Opens the file with the viewer that the system has for its type.
+        /// Opens the file with the viewer that the system has for its type. Mono no longer hands a
+        /// document to the desktop's opener, so on Unix xdg-open is asked for it.
         /// </summary>
         public static void ShowFile(string file)
         {
-            Process.Start(file);
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start(new ProcessStartInfo("xdg-open", "\"" + file + "\"") { UseShellExecute = false });
+            else
+                Process.Start(file);
         }
     }
 }

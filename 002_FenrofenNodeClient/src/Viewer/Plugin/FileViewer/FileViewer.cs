@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
+using System.Xml;
 using Fenrofen.Node.Client.Viewer.Plugin.Helper.Transformation;
 
 namespace Fenrofen.Node.Client.Viewer.Plugin.FileViewer
@@ -38,7 +39,7 @@ namespace Fenrofen.Node.Client.Viewer.Plugin.FileViewer
 
         /// <summary>
         /// Writes the HTML beside the file, as file.html, and shows it; false for a flow with no
-        /// stylesheet.
+        /// stylesheet or a file that does not load as XML.
         /// </summary>
         public new bool Load(string file, string flowId)
         {
@@ -46,7 +47,16 @@ namespace Fenrofen.Node.Client.Viewer.Plugin.FileViewer
                 return false;
 
             string htmlPath = file + ".html";
-            Transformer.Create().Transform(Path.Combine(StylesheetFolder, flowId + ".xslt"), file, htmlPath);
+            try
+            {
+                Transformer.Create().Transform(Path.Combine(StylesheetFolder, flowId + ".xslt"), file, htmlPath);
+            }
+            catch (XmlException)
+            {
+                // The transform makes the HTML file before it reads the document.
+                File.Delete(htmlPath);
+                return false;
+            }
             this.Text = Path.GetFileName(file);
             webBrowser.Navigate(htmlPath);
             return true;

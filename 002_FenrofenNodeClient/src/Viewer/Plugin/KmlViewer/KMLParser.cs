@@ -21,16 +21,27 @@ namespace Fenrofen.Node.Client.Viewer.Plugin.KmlViewer
             InitializeComponent();
         }
 
+        /// <summary>
+        /// A file that does not load as XML lists no placemarks, and its icons cannot be chosen.
+        /// </summary>
         public new void Load(string file)
         {
             _file = file;
+            this.Text = Path.GetFileName(file);
+            listPlacemarks.Items.Clear();
             _document = new XmlDocument();
-            _document.Load(file);
+            try
+            {
+                _document.Load(file);
+            }
+            catch (XmlException)
+            {
+                iconsButton.Enabled = false;
+                return;
+            }
             _namespaces = new XmlNamespaceManager(_document.NameTable);
             _namespaces.AddNamespace("kml", _document.DocumentElement.NamespaceURI);
 
-            this.Text = Path.GetFileName(file);
-            listPlacemarks.Items.Clear();
             foreach (XmlNode placemark in _document.SelectNodes("//kml:Placemark", _namespaces))
             {
                 ListViewItem item = new ListViewItem(GetText(placemark, "kml:name"));
