@@ -12,12 +12,11 @@ namespace Fenrofen.Node.Client
 {
     /// <summary>
     /// The main window: a toolbar, the panel of the current task and a status strip. It joins the
-    /// panels to the download controller and keeps its layout in the user settings.
+    /// panels to a download controller and keeps its layout in the user settings.
     /// </summary>
     public partial class MainForm : Form
     {
         private readonly DataService _dataService;
-        private readonly DownloadController _downloadController;
         private ProgressForm _progressForm;
 
         public MainForm(SpalshScreenUpdateHandler splashScreenUpdate)
@@ -32,12 +31,6 @@ namespace Fenrofen.Node.Client
 
             splashScreenUpdate("Opening the local store...");
             _dataService = new DataService(Path.Combine(Application.LocalUserAppDataPath, "ClientDB.xml"));
-
-            splashScreenUpdate("Preparing the node client...");
-            _downloadController = new DownloadController(new NodeEndpointClient(UserSettings.Default.ENDS_ENDPOINT), _dataService);
-            _downloadController.OnNodeWorkerProgressChangedEvent += new NodeWorkerProgressChangedHandler(OnProgressChanged);
-            _downloadController.OnNodeWorkerEndDownloadEvent += new NodeWorkerEndDownloadHandler(OnDownloadEnd);
-            _downloadController.OnNodeWorkerErrorEvent += new NodeWorkerErrorHandler(OnError);
 
             ClientWorker.OnNetworkStatusChangeEvent += new ClientWorker.NetworkStatusChangeHandler(OnNetworkStatusChange);
             ClientWorker.OnClientUpdateUvailabilityEvent += new ClientWorker.ClientUpdateUvailabilityHandler(OnClientUpdateAvailability);
@@ -76,11 +69,19 @@ namespace Fenrofen.Node.Client
                 aboutForm.ShowDialog(this);
         }
 
+        /// <summary>
+        /// Each download has a controller and a node client of its own, so the node's messages of
+        /// one download reach only its own progress.
+        /// </summary>
         private void OnDownloadSubmission(object form)
         {
             _progressForm = new ProgressForm();
             ShowPanel(_progressForm);
-            _downloadController.Start(form);
+            DownloadController downloadController = new DownloadController(new NodeEndpointClient(UserSettings.Default.ENDS_ENDPOINT), _dataService);
+            downloadController.OnNodeWorkerProgressChangedEvent += new NodeWorkerProgressChangedHandler(OnProgressChanged);
+            downloadController.OnNodeWorkerEndDownloadEvent += new NodeWorkerEndDownloadHandler(OnDownloadEnd);
+            downloadController.OnNodeWorkerErrorEvent += new NodeWorkerErrorHandler(OnError);
+            downloadController.Start(form);
         }
 
         private void OnPanelCancellation()

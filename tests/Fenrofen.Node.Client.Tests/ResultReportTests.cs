@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Web.Services.Protocols;
+using System.Windows.Forms;
 using System.Xml;
 using Fenrofen.Commons.EnNodeClient.Domain;
 using Fenrofen.Node.Client.Data;
@@ -29,15 +30,25 @@ namespace Fenrofen.Node.Client.Tests
             return db;
         }
 
+        private static bool HtmlEnabled(SimpleResultForm report)
+        {
+            return ((ToolStrip)report.Controls.Find("customToolStrip1", true)[0]).Items["htmlButton"].Enabled;
+        }
+
         [Fact]
-        public void DownloadReportListsTheFilesAndLogsItsText()
+        public void DownloadReportListsTheFilesLogsItsTextAndOffersHtmlOnlyForAFlowWithAStylesheet()
         {
             DownloadIdentity download = new DownloadIdentity("FRS", "T1");
             download.ResultFolderPath = Helpers.NewFolder();
             File.WriteAllText(Path.Combine(download.ResultFolderPath, "a.xml"), "<a/>");
             File.WriteAllText(Path.Combine(download.ResultFolderPath, "b.kml"), "<b/>");
+            DownloadIdentity noStylesheet = new DownloadIdentity("WQX", "T3");
+            noStylesheet.ResultFolderPath = download.ResultFolderPath;
 
-            string text = Helpers.Text(new SimpleResultForm(_dataService, download), "textResult");
+            SimpleResultForm report = new SimpleResultForm(_dataService, download);
+            string text = Helpers.Text(report, "textResult");
+            Assert.True(HtmlEnabled(report));
+            Assert.False(HtmlEnabled(new SimpleResultForm(_dataService, noStylesheet)));
 
             Assert.Contains(Path.Combine(download.ResultFolderPath, "a.xml"), text);
             Assert.Contains(Path.Combine(download.ResultFolderPath, "b.kml"), text);

@@ -43,9 +43,7 @@ namespace Fenrofen.Node.Client.Panels
         private void SetTimer()
         {
             TimeSpan ts = DateTime.Now - _taskStart;
-            // Uses the Minutes component, so the display wraps each hour: 65 minutes shows "5
-            // min.".
-            timeText.Text = String.Format("{0} min. {1} sec.", ts.Minutes, ts.Seconds);
+            timeText.Text = String.Format("{0} min. {1} sec.", Math.Floor(ts.TotalMinutes), ts.Seconds);
 
             Application.DoEvents();
         }

@@ -74,8 +74,8 @@ namespace Fenrofen.Node.Client.Panels
             if (notifyResult == null)
                 return;
 
-            // SetSaveFileButtonStatus runs later and overwrites htmlButton.Enabled, so the final
-            // Html state follows whether any files were collected.
+            // SetSaveFileButtonStatus runs later and keeps Html enabled only where files were
+            // collected too.
             SetFlowButtons(notifyResult.FlowId);
 
             StringBuilder sb = new StringBuilder();
@@ -278,11 +278,11 @@ namespace Fenrofen.Node.Client.Panels
         private void SetSaveFileButtonStatus()
         {
             // Every file action needs at least one collected path, so all four buttons share this
-            // rule.
+            // rule; Html also keeps the flow's state that SetFlowButtons set.
             saveButton.Enabled = (_files != null) && (_files.Count > 0);
             openButton.Enabled = saveButton.Enabled;
 
-            htmlButton.Enabled = saveButton.Enabled;
+            htmlButton.Enabled = saveButton.Enabled && htmlButton.Enabled;
             kmlButton.Enabled = saveButton.Enabled;
         }
 
