@@ -70,10 +70,10 @@ namespace Fenrofen.Node.Client
                 Trace.Write(e.Error.Message);
                 Trace.Write(e.Error.StackTrace);
             }
-            else
+            else if (!e.Cancelled)
             {
                 // A worker that ends without an error is replaced by a fresh one, so the checks
-                // keep running after a normal finish; an error stops the cycle for good.
+                // keep running after a normal finish; an error or a stop ends the cycle for good.
                 StartClientWorker();
             }
         }

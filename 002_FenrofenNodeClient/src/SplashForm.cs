@@ -38,8 +38,10 @@ namespace Fenrofen.Node.Client
 		/// About mode shows the Close button, which is hidden on the splash screen.
 		/// </summary>
 		public SplashForm(bool isAbout) : this() {
-			button3.Visible = true;
-			UpdateProcessDescritionInfo("555.010.0100 ext. 100");
+			button3.Visible = isAbout;
+			if(isAbout) {
+				UpdateProcessDescritionInfo("555.010.0100 ext. 100");
+			}
 		}
 
 		protected override void Dispose(bool disposing) {

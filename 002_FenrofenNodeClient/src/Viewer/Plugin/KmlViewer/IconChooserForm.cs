@@ -106,8 +106,17 @@ namespace Fenrofen.Node.Client.Viewer.Plugin.KmlViewer
                 menuAvailIcons.Items.Add(key, _imageList[key]);
 
             // The default icon goes into the image list before the rows below, so its key is
-            // already present when a row points to it.
-            iconEnvInt.Images.Add(ICON_URL_DEFAULT, KMLLegendHelper.GetImage(ICON_URL_DEFAULT));
+            // already present when a row points to it; an icon that can't be had is skipped.
+            try
+            {
+                System.Drawing.Image defaultImage = KMLLegendHelper.GetImage(ICON_URL_DEFAULT);
+                if (defaultImage != null)
+                    iconEnvInt.Images.Add(ICON_URL_DEFAULT, defaultImage);
+            }
+            catch (Exception ex)
+            {
+                Trace.Write(ex.Message);
+            }
 
             #region Add Icons Url's that were already in use
             if (_uniqueValues != null && _uniqueValues.Count > 0)
@@ -122,11 +131,19 @@ namespace Fenrofen.Node.Client.Viewer.Plugin.KmlViewer
                     if (string.IsNullOrEmpty(url)) 
                         url = GetDefaultIconUrl(i++);
 
-                    img = KMLLegendHelper.GetImage(url);
+                    try
+                    {
+                        img = KMLLegendHelper.GetImage(url);
+                    }
+                    catch (Exception ex)
+                    {
+                        Trace.Write(ex.Message);
+                    }
     
                     // Two rows that share one URL add that key twice; each row's image key is its
-                    // URL.
-                    iconEnvInt.Images.Add(url, img);
+                    // URL, and a row whose icon can't be had is listed without one.
+                    if (img != null)
+                        iconEnvInt.Images.Add(url, img);
 
                     ListViewItem item = new ListViewItem(kvp.Key, url);
                     listEnvInts.Items.Add(item);

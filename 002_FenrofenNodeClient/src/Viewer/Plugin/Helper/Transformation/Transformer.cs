@@ -17,11 +17,9 @@ namespace Fenrofen.Node.Client.Viewer.Plugin.Helper.Transformation
         public void Transform(string xsltPath,
                                 string xmlPath, string targetPath)
         {
-            // The style sheet is compiled on every call. _xslt is cleared afterwards, so each
-            // instance handles one Transform and Create must be called for the next.
+            // The style sheet is compiled on every call.
             _xslt.Load(xsltPath);
             _xslt.Transform(xmlPath, targetPath);
-            _xslt = null;
         }
     }
 }
