@@ -64,7 +64,7 @@ namespace Fenrofen.Node.Client.Panels
             this.saveReportButton.Name = "saveReportButton";
             this.saveReportButton.Size = new System.Drawing.Size(87, 22);
             this.saveReportButton.Text = "&Save Report";
-            this.saveReportButton.Click += new System.EventHandler(this.saveToolStripButton_Click);
+            this.saveReportButton.Click += new System.EventHandler(this.saveReportButton_Click);
             // 
             // saveButton
             // 
@@ -73,7 +73,7 @@ namespace Fenrofen.Node.Client.Panels
             this.saveButton.Name = "saveButton";
             this.saveButton.Size = new System.Drawing.Size(70, 22);
             this.saveButton.Text = "Save &File";
-            this.saveButton.Click += new System.EventHandler(this.toolStripButton2_Click);
+            this.saveButton.Click += new System.EventHandler(this.saveButton_Click);
             // 
             // openButton
             // 
@@ -82,7 +82,7 @@ namespace Fenrofen.Node.Client.Panels
             this.openButton.Name = "openButton";
             this.openButton.Size = new System.Drawing.Size(65, 22);
             this.openButton.Text = "&Open...";
-            this.openButton.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.openButton.Click += new System.EventHandler(this.openButton_Click);
             // 
             // htmlButton
             // 
@@ -91,7 +91,7 @@ namespace Fenrofen.Node.Client.Panels
             this.htmlButton.Name = "htmlButton";
             this.htmlButton.Size = new System.Drawing.Size(73, 22);
             this.htmlButton.Text = "View &Html";
-            this.htmlButton.Click += new System.EventHandler(this.toolStripButton3_Click);
+            this.htmlButton.Click += new System.EventHandler(this.htmlButton_Click);
             // 
             // kmlButton
             // 
@@ -100,7 +100,7 @@ namespace Fenrofen.Node.Client.Panels
             this.kmlButton.Name = "kmlButton";
             this.kmlButton.Size = new System.Drawing.Size(80, 22);
             this.kmlButton.Text = "View &Kml...";
-            this.kmlButton.Click += new System.EventHandler(this.toolStripButton4_Click);
+            this.kmlButton.Click += new System.EventHandler(this.kmlButton_Click);
             // 
             // panelDisplay
             // 

@@ -54,7 +54,7 @@ namespace Fenrofen.Node.Client.Panels
             SetSaveFileButtonStatus();
         }
 
-        private void saveToolStripButton_Click(object sender, EventArgs e)
+        private void saveReportButton_Click(object sender, EventArgs e)
         {
             SaveFileDialog saveDlg = new SaveFileDialog();
             saveDlg.DefaultExt = "*.rtf";
@@ -289,11 +289,10 @@ namespace Fenrofen.Node.Client.Panels
         private void SetFlowButtons(String flowId)
         {
             //Sethtml Flows
-            var supportedFlow = Fenrofen.Node.Client.Viewer.Plugin.FileViewer.FileViewer.SupportedFlows;
             // Html view is offered only for flows listed by the file viewer.
-            htmlButton.Enabled = supportedFlow.Contains(flowId);
+            htmlButton.Enabled = FileViewer.SupportedFlows.Contains(flowId);
         }
-        private void toolStripButton2_Click(object sender, EventArgs e)
+        private void saveButton_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog fd = new FolderBrowserDialog();
             fd.Description = "Select Download Folder...";
@@ -317,7 +316,7 @@ namespace Fenrofen.Node.Client.Panels
             }
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void openButton_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
             Application.DoEvents();
@@ -332,7 +331,7 @@ namespace Fenrofen.Node.Client.Panels
             Application.DoEvents();
         }
 
-        private void toolStripButton3_Click(object sender, EventArgs e)
+        private void htmlButton_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
             Application.DoEvents();
@@ -354,7 +353,7 @@ namespace Fenrofen.Node.Client.Panels
             Application.DoEvents();
         }
 
-        private void toolStripButton4_Click(object sender, EventArgs e)
+        private void kmlButton_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
             Application.DoEvents();
