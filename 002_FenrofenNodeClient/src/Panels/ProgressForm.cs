@@ -67,14 +67,12 @@ namespace Fenrofen.Node.Client.Panels
         /// </summary>
         internal void SetProgressDescription(String description)
         {
-            SetMessage setMessage = new SetMessage(SetMessageHandler);
-            this.Invoke(setMessage, new object[] { description });
+            this.Invoke(new SetMessage(SetMessageHandler), new object[] { description });
         }
 
         internal void SetProgressIndicator(int value)
         {
-            SetProgress setMessage = new SetProgress(SetProgressHandler);
-            this.Invoke(setMessage, new object[] { value });
+            this.Invoke(new SetProgress(SetProgressHandler), new object[] { value });
         }
 
         /// <summary>
