@@ -9,7 +9,7 @@ namespace Fenrofen.Node.Client.Viewer.Plugin.KmlViewer
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.ListView listEnvInts;
         private System.Windows.Forms.ImageList iconEnvInt;
-        internal System.Windows.Forms.Button cmdNewTask;
+        internal System.Windows.Forms.Button cmdClose;
         private System.Windows.Forms.ToolTip toolTip1;
         private System.ComponentModel.BackgroundWorker iconSuckerWorker;
         private System.Windows.Forms.ProgressBar progressBar1;
@@ -48,7 +48,7 @@ namespace Fenrofen.Node.Client.Viewer.Plugin.KmlViewer
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.iconSuckerWorker = new System.ComponentModel.BackgroundWorker();
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
-            this.cmdNewTask = new System.Windows.Forms.Button();
+            this.cmdClose = new System.Windows.Forms.Button();
             this.cmdSave = new System.Windows.Forms.Button();
             this.groupBox1.SuspendLayout();
             this.SuspendLayout();
@@ -125,24 +125,24 @@ namespace Fenrofen.Node.Client.Viewer.Plugin.KmlViewer
             this.progressBar1.Step = 1;
             this.progressBar1.TabIndex = 23;
             // 
-            // cmdNewTask
+            // cmdClose
             // 
-            this.cmdNewTask.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.cmdNewTask.BackColor = System.Drawing.Color.DimGray;
-            this.cmdNewTask.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.cmdNewTask.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.cmdNewTask.FlatAppearance.BorderColor = System.Drawing.Color.White;
-            this.cmdNewTask.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Navy;
-            this.cmdNewTask.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.cmdNewTask.ForeColor = System.Drawing.Color.Gainsboro;
-            this.cmdNewTask.Location = new System.Drawing.Point(12, 408);
-            this.cmdNewTask.Name = "cmdNewTask";
-            this.cmdNewTask.Size = new System.Drawing.Size(50, 25);
-            this.cmdNewTask.TabIndex = 22;
-            this.cmdNewTask.Text = "Close";
-            this.cmdNewTask.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-            this.cmdNewTask.UseVisualStyleBackColor = false;
-            this.cmdNewTask.Click += new System.EventHandler(this.cmdNewTask_Click);
+            this.cmdClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.cmdClose.BackColor = System.Drawing.Color.DimGray;
+            this.cmdClose.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.cmdClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.cmdClose.FlatAppearance.BorderColor = System.Drawing.Color.White;
+            this.cmdClose.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Navy;
+            this.cmdClose.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.cmdClose.ForeColor = System.Drawing.Color.Gainsboro;
+            this.cmdClose.Location = new System.Drawing.Point(12, 408);
+            this.cmdClose.Name = "cmdClose";
+            this.cmdClose.Size = new System.Drawing.Size(50, 25);
+            this.cmdClose.TabIndex = 22;
+            this.cmdClose.Text = "Close";
+            this.cmdClose.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.cmdClose.UseVisualStyleBackColor = false;
+            this.cmdClose.Click += new System.EventHandler(this.cmdClose_Click);
             // 
             // cmdSave
             // 
@@ -170,11 +170,11 @@ namespace Fenrofen.Node.Client.Viewer.Plugin.KmlViewer
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            this.CancelButton = this.cmdNewTask;
+            this.CancelButton = this.cmdClose;
             this.ClientSize = new System.Drawing.Size(371, 445);
             this.Controls.Add(this.cmdSave);
             this.Controls.Add(this.progressBar1);
-            this.Controls.Add(this.cmdNewTask);
+            this.Controls.Add(this.cmdClose);
             this.Controls.Add(this.groupBox1);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ForeColor = System.Drawing.Color.DimGray;

@@ -47,7 +47,7 @@ namespace Fenrofen.Node.Client.Viewer.Plugin.KmlViewer
             return string.Format(ICON_URL_SIMPLE, index);
         }
 
-        private void LoadImage(string pan)
+        private void LoadImage(string palette)
         {
             // Icons 1 to 99 of the given palette are requested one by one; a failed download is
             // traced and skipped, and progress is still reported in the finally block.
@@ -57,7 +57,7 @@ namespace Fenrofen.Node.Client.Viewer.Plugin.KmlViewer
 
                 try
                 {
-                    string imageUrl = string.Format(ICON_URL_BASE, pan, i);
+                    string imageUrl = string.Format(ICON_URL_BASE, palette, i);
     
                     System.Drawing.Image image = KMLLegendHelper.GetImage(imageUrl);
                     if (image != null)
@@ -74,7 +74,7 @@ namespace Fenrofen.Node.Client.Viewer.Plugin.KmlViewer
             }
         }
 
-        private void cmdNewTask_Click(object sender, EventArgs e)
+        private void cmdClose_Click(object sender, EventArgs e)
         {
             iconSuckerWorker.CancelAsync();
             Close();
